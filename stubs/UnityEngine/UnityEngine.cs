@@ -45,7 +45,6 @@ namespace UnityEngine {
 		public Component AddComponent(Type type) {
 			var component = (Component)Activator.CreateInstance(type);
 			component.gameObject = this;
-			component.name = name;
 			components.Add(component);
 			Call(component, "Awake");
 			return component;
@@ -103,9 +102,8 @@ namespace UnityEngine {
 			string folder = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path));
 			string file = Directory.Exists(folder) ? Directory.GetFiles(folder, Path.GetFileName(path) + ".*").FirstOrDefault() : null;
 			if (file == null) return null;
-			string assetName = Path.GetFileNameWithoutExtension(file);
-			if (systemTypeInstance == typeof(TextAsset)) return new TextAsset(File.ReadAllText(file)) { name = assetName };
-			var prefab = new GameObject(assetName);
+			if (systemTypeInstance == typeof(TextAsset)) return new TextAsset(File.ReadAllText(file));
+			var prefab = new GameObject(Path.GetFileNameWithoutExtension(file));
 			foreach (string line in File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#"))) {
 				prefab.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(assembly => assembly.GetType(line)).First(type => type != null));
 			}
@@ -115,7 +113,7 @@ namespace UnityEngine {
 
 	public class AssetBundle : Object {
 		public static AssetBundle LoadFromFile(string path) {
-			return File.Exists(path) ? new AssetBundle { name = path } : null;
+			return File.Exists(path) ? new AssetBundle() : null;
 		}
 
 		public void Unload(bool unloadAllLoadedObjects) { Destroy(this); }
