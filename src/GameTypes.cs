@@ -1,6 +1,5 @@
 /*
- * The industry and ability types that IndustryColor maps onto colours, and the GameCore namespace
- * that its usings name.
+ * The industry and ability types that IndustryColor maps onto colours.
  */
 namespace GameTables {
 	public enum EIndustryType {
@@ -20,7 +19,4 @@ namespace DataContainer {
 		eService,
 		eRetail,
 	}
-}
-
-namespace GameCore {
 }

@@ -5,8 +5,6 @@
 using UnityEngine;
 using GameTables;
 using DataContainer;
-using Constants;
-using GameCore;
 
 namespace Constants {
     public struct IndustryColor {
