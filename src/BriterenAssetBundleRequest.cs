@@ -35,10 +35,9 @@ public class BriterenAssetBundleRequest : MonoBehaviour {
 		// リクエストを追加するアセットへのパスが管理リストに存在しているか調べる.
 		if (useAssetBundlePaths.ContainsKey(assetpath)) {
 			// 存在する場合は、管理数を増やす.
-			int addCntr = useAssetBundlePaths[assetpath];
 			// A path requested twice holds 2, so it needs two DelAssetRequest calls before it
 			// leaves the table.
-			useAssetBundlePaths[assetpath] = (addCntr + 1);
+			++useAssetBundlePaths[assetpath];
 		} else {
 			// 存在しない場合は、新規に値を保存する.
 			useAssetBundlePaths[assetpath] = 1;
